@@ -54,7 +54,7 @@ namespace Ingredients
 			}
 			catch(SQLiteException ex)
 			{
-				return (ex.Message).ToString ();
+				return ex.Message;
 			}
 		}
 
@@ -82,7 +82,7 @@ namespace Ingredients
 			}
 			catch (SQLiteException ex)
 			{
-				rez = (ex.Message).ToString (); 
+				rez = ex.Message;
 			}
 			return rez;
 		}
