@@ -94,13 +94,11 @@ namespace Ingredients
 			{
 				// First throws when nothing matches, and the catch below turns that into a
 				// placeholder record with ID -1.
-				Ingredient item = database.Table<Ingredient> ().Where (x => x.ID == id).First ();
-				return item;
+				return database.Table<Ingredient> ().Where (x => x.ID == id).First ();
 			}
 			catch
 			{
-				Ingredient item = new Ingredient () {ID = -1, ECode = "E???", Title = "Error", Description = "No such ID in DB", Status = -1, STitle = "Error" };
-				return item;
+				return new Ingredient () {ID = -1, ECode = "E???", Title = "Error", Description = "No such ID in DB", Status = -1, STitle = "Error" };
 			}
 		}
 
@@ -119,10 +117,8 @@ namespace Ingredients
 			// The query is transliterated before matching, so the same text is compared against
 			// both ECode and STitle.
 			query=Transliterator.Transliterate(query);			
-			List<Ingredient> items = new List<Ingredient> ();
-			List<Ingredient> itemsS = new List<Ingredient> ();
-			items = database.Table<Ingredient> ().Where(t => t.ECode.Contains (query)).ToList();
-			itemsS = database.Table<Ingredient> ().Where (t => t.STitle.Contains (query)).ToList ();
+			List<Ingredient> items = database.Table<Ingredient> ().Where(t => t.ECode.Contains (query)).ToList();
+			List<Ingredient> itemsS = database.Table<Ingredient> ().Where (t => t.STitle.Contains (query)).ToList ();
 			// Title matches whose ID already appears among code matches are dropped, so code
 			// matches come first and no record is listed twice; j is stepped back after each
 			// removal so the shifted element is not skipped.
